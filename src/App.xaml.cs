@@ -25,7 +25,7 @@ namespace BaboonApp
 
             //Provide instances of services to the ServiceProvider
             //Later on we can obtain these using the ViewModelBase GetService method
-            ViewModelBase.ServiceProvider.Add(typeof(IBaboonProvider), new BaboonProvider());
+            ViewModelBase.ServiceProvider.Add(typeof(IBaboonProvider), new BaboonServices.BaboonProvider());
             // This must be added before any BaboonViewModel is built, because the view model
             // resolves the factory in its constructor.
             ViewModelBase.ServiceProvider.Add(typeof(IFactoryFuneral<Baboon>), new BaboonFactoryFuneral());

@@ -218,8 +218,7 @@ namespace BaboonApp
                 //Here we call the popupShowerService created above
                 popupShowerService.ShowDialog("Popup1", null);
 
-                // The message shows the fixed word "Baboon" rather than the chosen file name.
-                messagerService.ShowInformation(string.Format("File picked was {0}", "Baboon"));
+                messagerService.ShowInformation(string.Format("File picked was {0}", openfileService.FileName));
             }
         }
 

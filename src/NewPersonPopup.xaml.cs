@@ -14,5 +14,9 @@ namespace BaboonApp
             InitializeComponent();
         }
 
+        private void OkButton_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
+        }
     }
 }
