@@ -89,8 +89,7 @@ namespace BaboonApp.Tests
         {
             viewModel.UseFactoryFuneralCommand.Execute(null);
 
-            Assert.Equal(new[] { "Using IFactoryFuneral<Baboon> yields : Baboon Average Height is [3.84] ", "Death of a Baboon" }, messages.Shown);
-            Assert.Equal(new[] { "Death of a Baboon" }, messages.Warnings);
+            Assert.Equal(new[] { "Using IFactoryFuneral<Baboon> yields : Baboon Average Height is [3.84] ", "Warning: Death of a Baboon" }, messages.Shown);
         }
 
         [Fact]
@@ -119,7 +118,6 @@ namespace BaboonApp.Tests
     class RecordingMessageBox : IMessageBoxService
     {
         public readonly List<string> Shown = new List<string>();
-        public readonly List<string> Warnings = new List<string>();
 
         public void ShowInformation(string message)
         {
@@ -128,8 +126,7 @@ namespace BaboonApp.Tests
 
         public void ShowWarning(string message)
         {
-            Shown.Add(message);
-            Warnings.Add(message);
+            Shown.Add("Warning: " + message);
         }
     }
 
