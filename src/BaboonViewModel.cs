@@ -242,7 +242,7 @@ namespace BaboonApp
             // Each ReleaseOne is paired with one Quash below; if ShowInformation throws, Quash is
             // never reached and the baboon is not disposed.
             Baboon localBaboon = baboonFactory.ReleaseOne();
-            messagerService.ShowInformation(String.Format("Using IFactoryFuneral<Baboon> yields : Baboon Average Height is [{0}] ",localBaboon.Foo()));
+            messagerService.ShowInformation(String.Format("Using IFactoryFuneral<Baboon> yields : Baboon Average Height is [{0}] ",localBaboon.GetHeight()));
             //Dispose of the baboon so we can request another!.
             baboonFactory.Quash(localBaboon);
 

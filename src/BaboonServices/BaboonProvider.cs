@@ -11,7 +11,7 @@ namespace BaboonApp.BaboonServices
             // without any registration in the service provider.
             IBaboonProvider provider = new BaboonProvider();
             Baboon baboon = provider.GetBaboon();
-            double height = baboon.Foo();
+            double height = baboon.GetHeight();
             return height;
         }
     }
@@ -21,7 +21,7 @@ namespace BaboonApp.BaboonServices
     //it would be public directly
     public class Baboon : IDisposable
     {
-        public double Foo()
+        public double GetHeight()
         {
             // The height is a fixed value: every baboon returns 3.84.
             return 3.84;
