@@ -11,8 +11,7 @@ namespace BaboonApp.BaboonServices
             // without any registration in the service provider.
             IBaboonProvider provider = new BaboonProvider();
             Baboon baboon = provider.GetBaboon();
-            double height = baboon.GetHeight();
-            return height;
+            return baboon.GetHeight();
         }
     }
 
