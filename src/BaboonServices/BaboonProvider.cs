@@ -56,7 +56,7 @@ namespace BaboonApp.BaboonServices
         //happens to be a Baboon).
         public Baboon ReleaseOne()
         { 
-            // This cast throws if IBaboonProvider has no registration; App adds it before the
+            // This fails if IBaboonProvider has no registration; App adds it before the
             // factory, and every call gives a new baboon.
             IBaboonProvider provider = (IBaboonProvider)ViewModelBase.ServiceProvider.GetService(typeof(IBaboonProvider));
             return provider.GetBaboon();
